@@ -3,6 +3,7 @@ namespace jgnat.adalib {
     using com.ms.vjsharp.lang;
     using com.ms.com;
     using com.ms.win32;
+    using mgnat.adalib;
     public class HexHashing {
         public HexHashing() {
         }
