@@ -1,6 +1,7 @@
 using System;
 using cli;
 using mgnat.adalib;
+using jgnat.adalib;
 public class test_handling {
   public static void _elabs() {
   }
