@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using System.IO;
 using Xunit;
@@ -51,4 +52,37 @@ public class PrintingProgramTests
     [Fact]
     public void Test_case_prints_3006_good_lines() =>
         AssertPrints("test_case", string.Concat(Enumerable.Repeat("good\n", 3006)) + "no news is good news\n");
+}
+
+public class InputProgramTests
+{
+    [Fact]
+    public void Echo_args_prints_its_name_and_quoted_arguments_then_waits_for_enter()
+    {
+        var run = Programs.Run("echo_args", "\n", null, "a", "bc");
+        Assert.Equal(0, run.code);
+        Assert.Equal("command name:echo_args\nnumber of arguments: 2\n \"a\" \"bc\"\npress enter to exit\n", run.stdout);
+    }
+
+    [Fact]
+    public void Hello_file_answers_and_writes_the_date_into_timeinfo_txt()
+    {
+        string folder = Programs.NewFolder();
+        var run = Programs.Run("hello_file", "Ann\n", folder);
+        Assert.Equal(0, run.code);
+        Assert.Equal("Enter your name: Ann\nAnn, please look in timeinfo.txt 3\n", run.stdout);
+        var today = DateTime.Now;
+        string[] lines = File.ReadAllLines(Path.Combine(folder, "timeinfo.txt"));
+        Assert.Equal(new[] { "hello Ada .NET!", $"The year is {today.Year}", $"The month is {today.Month}", $"The day is {today.Day}" }, lines[..4]);
+        Assert.Matches(@"^The second is \d+\.\d\d$", lines[4]);
+        Assert.Equal(new[] { "You should see 2002, 2 and 2. ", "The year is 2002", "The month is 2", "The day is 2" }, lines[5..]);
+    }
+
+    [Fact]
+    public void Test_enum_get_reads_a_colour_then_the_colours_of_color_txt()
+    {
+        var run = Programs.Run("test_enum_get", "green\n", Programs.FolderWithColors());
+        Assert.Equal(0, run.code);
+        Assert.Equal("enter red, green or blue\nGREEN\nred\nREDGREENBLUE", run.stdout);
+    }
 }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Text;
 using ada.text_io;
+using mgnat.adalib;
 using Xunit;
 
 public class RuntimeTests
@@ -51,5 +52,124 @@ public class RuntimeTests
         Assert.Empty(test_handling.copy(new byte[0], 2, 16777216, frame));
         var error = Assert.Throws<jgnat.adalib.storage_error>(() => test_handling.copy(new byte[0], 1, 16777216, frame));
         Assert.Equal("test_handling.adb:7", error.Message);
+    }
+
+    static text_afcb Input(string text) => new text_afcb(new MemoryStream(Bytes(text)), 0);
+
+    static string Printed(Action put)
+    {
+        var stream = new MemoryStream();
+        ada.text_io_pkg.current_out = new Acc { all = new text_afcb(stream, 2) };
+        put();
+        return Text(stream.ToArray());
+    }
+
+    static __AR_test_enum_get_class Colors()
+    {
+        var colors = new[] { "RED", "GREEN", "BLUE" };
+        return new __AR_test_enum_get_class
+        {
+            colorsT = Array.ConvertAll(colors, c => new standard.access_string { all = Bytes(c), first = 1, last = c.Length })
+        };
+    }
+
+    [Fact]
+    public void Get_line_stops_at_a_full_buffer_the_line_end_or_the_end_of_input()
+    {
+        var file = Input("abcdef\n\n");
+        var item = new byte[4];
+        var last = new Int();
+        ada.text_io_pkg.get_line(file, item, 5, 8, last);
+        Assert.Equal((8, "abcd"), (last.all, Text(item)));
+        ada.text_io_pkg.get_line(file, item, 5, 8, last);
+        Assert.Equal((6, "ef"), (last.all, Text(item[..2])));
+        ada.text_io_pkg.get_line(file, item, 5, 8, last);
+        Assert.Equal(4, last.all);
+        ada.text_io_pkg.get_line(file, item, 5, 8, last);
+        Assert.Equal(4, last.all);
+    }
+
+    [Fact]
+    public void Enumeration_get_skips_blank_lines_and_ignores_case()
+    {
+        var file = Input("  \n\tGrEeN blue\n");
+        var item = new Int();
+        test_enum_get.color_io_get(file, item, Colors());
+        Assert.Equal(1, item.all);
+        test_enum_get.color_io_get(file, item, Colors());
+        Assert.Equal(2, item.all);
+    }
+
+    [Theory]
+    [InlineData("gray\n")]
+    [InlineData("purple\n")]
+    [InlineData("")]
+    public void Enumeration_get_of_no_literal_raises_data_error(string input)
+    {
+        Assert.Throws<ada.io_exceptions.data_error>(() => test_enum_get.color_io_get(Input(input), new Int(), Colors()));
+    }
+
+    [Fact]
+    public void Enumeration_get_and_put_work_on_strings()
+    {
+        byte[] from = Bytes("  blue red");
+        Int item = new Int(), last = new Int();
+        test_enum_get.color_io_get__3(from, 11, 20, item, last, Colors());
+        Assert.Equal((2, 16), (item.all, last.all));
+        byte[] to = new byte[7];
+        test_enum_get.color_io_put__3(to, 3, 9, 1, 0, Colors());
+        Assert.Equal("green  ", Text(to));
+        Assert.Throws<constraint_error>(() => test_enum_get.color_io_put__3(new byte[4], 1, 4, 1, 1, Colors()));
+        Assert.Throws<ada.io_exceptions.data_error>(() => test_enum_get.color_io_get__3(Bytes("  "), 1, 2, item, last, Colors()));
+    }
+
+    [Fact]
+    public void Enumeration_put_pads_the_literal_to_width_in_the_case_of_set()
+    {
+        Assert.Equal("blue  |GREEN", Printed(() =>
+        {
+            test_enum_get.color_io_put__2(2, 6, 0, Colors());
+            ada.text_io_pkg.put__2((byte)'|');
+            test_enum_get.color_io_put__2(1, 0, 1, Colors());
+        }));
+    }
+
+    [Fact]
+    public void Time_of_comes_back_through_year_month_day_and_seconds()
+    {
+        long seconds = 45296_250_000_000L;
+        long time = ada.calendar_pkg.time_of(2002, 2, 28, seconds);
+        Assert.Equal((2002, 2, 28, seconds), (ada.calendar_pkg.year(time), ada.calendar_pkg.month(time), ada.calendar_pkg.day(time), ada.calendar_pkg.seconds(time)));
+        Assert.Equal(DateTime.Now.Year, ada.calendar_pkg.year(ada.calendar_pkg.clock()));
+    }
+
+    [Fact]
+    public void Number_puts_follow_width_fore_aft_and_exp()
+    {
+        Assert.Equal("-42|   42|16#FF#|3600.50|  -0.1|1.50E+03", Printed(() =>
+        {
+            ada.integer_text_io_pkg.put__2(-42, 0, 10);
+            ada.text_io_pkg.put__2((byte)'|');
+            ada.integer_text_io_pkg.put__2(42, 5, ada.integer_text_io_pkg.default_base);
+            ada.text_io_pkg.put__2((byte)'|');
+            ada.integer_text_io_pkg.put__2(255, 0, 16);
+            ada.text_io_pkg.put__2((byte)'|');
+            ada.float_text_io_pkg.put__2(3600.5f, 1, 2, 0);
+            ada.text_io_pkg.put__2((byte)'|');
+            ada.float_text_io_pkg.put__2(-0.125f, 4, 0, 0);
+            ada.text_io_pkg.put__2((byte)'|');
+            ada.float_text_io_pkg.put__2(1500f, 1, 2, 3);
+        }));
+    }
+
+    [Fact]
+    public void Arguments_are_numbered_from_one()
+    {
+        GNAT_libc.gnat_argv = new[] { "x", "yz" };
+        Assert.Equal(2, ada.command_line_pkg.argument_count());
+        Assert.Equal("x", Text(ada.command_line_pkg.argument(1)));
+        Assert.Equal("yz", Text(ada.command_line_pkg.argument(2)));
+        Assert.Throws<constraint_error>(() => ada.command_line_pkg.argument(0));
+        Assert.Throws<constraint_error>(() => ada.command_line_pkg.argument(3));
     }
 }

@@ -448,7 +448,7 @@ public class test_enum_get {
          ada.text_io.enumeration_aux_pkg.scan_enum_lit (from, from__first, from__last, start_out, last_out);
          start = start_out.all;
          last.all = last_out.all;
-         item.all = system.val_enum_pkg.value_enumeration (__AR_SL.colorsT, 2, from, start, last.all);
+         item.all = system.val_enum_pkg.value_enumeration (__AR_SL.colorsT, 2, from[(start - from__first)..], start, last.all);
       } catch (Exception except2) when (except2 is constraint_error
             || except2 is IndexOutOfRangeException
             || except2 is NullReferenceException) {

@@ -2,12 +2,12 @@ namespace ada.text_io {
     using System.IO;
 
     /// <summary>
-    /// A text file: its byte stream and mode (0 in, 1 inout, 2 out, 3 append). Lines end in LF; a CR
-    /// before it is read as part of the line end.
+    /// A text file: its byte stream and mode (0 in, 1 inout, 2 out, 3 append). Lines end in LF.
     /// </summary>
     public class text_afcb : system.finalization_root.root_controlled {
         public Stream stream;
         public int mode;
+        private int ahead = -2;
 
         public text_afcb(Stream stream, int mode) {
             this.stream = stream;
@@ -23,6 +23,25 @@ namespace ada.text_io {
 
         public void write(byte item) {
             stream.WriteByte(item);
+        }
+
+        /// <summary>
+        /// The next byte, without taking it: -1 at the end of the file.
+        /// </summary>
+        public int peek() {
+            if (ahead == -2) {
+                ahead = stream.ReadByte();
+            }
+            return ahead;
+        }
+
+        /// <summary>
+        /// Takes the next byte: -1 at the end of the file.
+        /// </summary>
+        public int read() {
+            int item = peek();
+            ahead = -2;
+            return item;
         }
 
         public void close() {
