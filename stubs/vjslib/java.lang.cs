@@ -17,11 +17,6 @@ namespace java.lang {
     }
 
     public class Error : global::System.Exception {
-        public Error() {
-        }
-
-        public Error(string message) : base(message) {
-        }
     }
 
     public class RuntimeException : global::System.Exception {
