@@ -39,7 +39,7 @@ public class RuntimeTests
         ada_test_lower_pkg.adainit();
         var closed = new MemoryStream();
         closed.Dispose();
-        ada.text_io_pkg.output = new text_afcb(closed, 2);
+        ada.text_io_pkg.output = new text_afcb(closed);
         var error = Assert.Throws<ObjectDisposedException>(() => test_lower.main(new string[0]));
         Assert.Same(error, system.soft_links_pkg.get_current_excep().all);
         Assert.Equal(Record.Exception(() => closed.Write(new byte[1], 0, 1)).Message, error.Message);
@@ -54,12 +54,12 @@ public class RuntimeTests
         Assert.Equal("test_handling.adb:7", error.Message);
     }
 
-    static text_afcb Input(string text) => new text_afcb(new MemoryStream(Bytes(text)), 0);
+    static text_afcb Input(string text) => new text_afcb(new MemoryStream(Bytes(text)));
 
     static string Printed(Action put)
     {
         var stream = new MemoryStream();
-        ada.text_io_pkg.current_out = new Acc { all = new text_afcb(stream, 2) };
+        ada.text_io_pkg.current_out = new Acc { all = new text_afcb(stream) };
         put();
         return Text(stream.ToArray());
     }

@@ -2,16 +2,14 @@ namespace ada.text_io {
     using System.IO;
 
     /// <summary>
-    /// A text file: its byte stream and mode (0 in, 1 inout, 2 out, 3 append). Lines end in LF.
+    /// A text file over its byte stream. Lines end in LF.
     /// </summary>
     public class text_afcb : system.finalization_root.root_controlled {
         public Stream stream;
-        public int mode;
         private int ahead = -2;
 
-        public text_afcb(Stream stream, int mode) {
+        public text_afcb(Stream stream) {
             this.stream = stream;
-            this.mode = mode;
         }
 
         /// <summary>

@@ -27,8 +27,8 @@ namespace ada {
         /// Makes the standard input and output files, the current ones at the start.
         /// </summary>
         public static void _elabb() {
-            current_in = new Acc { all = new text_afcb(Console.OpenStandardInput(), 0) };
-            current_out = new Acc { all = new text_afcb(Console.OpenStandardOutput(), 2) };
+            current_in = new Acc { all = new text_afcb(Console.OpenStandardInput()) };
+            current_out = new Acc { all = new text_afcb(Console.OpenStandardOutput()) };
         }
 
         public static void put__2(byte item) {
@@ -85,7 +85,8 @@ namespace ada {
         }
 
         /// <summary>
-        /// Makes the file name(first..last), empty if it is there, and opens it in mode.
+        /// Makes the file name(first..last), empty if it is there, and opens it in mode (0 in, 1 inout,
+        /// 2 out, 3 append).
         /// </summary>
         public static void create(Acc file, int mode, byte[] name, int name_first, int name_last, byte[] form, int form_first, int form_last) {
             file.all = open_file(name, name_first, name_last, FileMode.Create, mode);
@@ -110,7 +111,7 @@ namespace ada {
         private static text_afcb open_file(byte[] name, int first, int last, FileMode how, int mode) {
             string path = System.Text.Encoding.Latin1.GetString(name, 0, Math.Max(0, last - first + 1));
             FileAccess access = mode == 0 ? FileAccess.Read : mode == 1 ? FileAccess.ReadWrite : FileAccess.Write;
-            text_afcb file = new text_afcb(new FileStream(path, how, access), mode);
+            text_afcb file = new text_afcb(new FileStream(path, how, access));
             system.finalization_implementation_pkg.global_final_list = system.finalization_implementation_pkg.attach_to_final_list(system.finalization_implementation_pkg.global_final_list, file);
             return file;
         }
