@@ -101,6 +101,11 @@ public class JgnatTests
         Assert.Equal(2, input.read(buffer, 0, 2));
         Assert.Equal(new sbyte[] { 5, 6 }, buffer);
         Assert.Equal(0, input.available());
+        Assert.Equal(-1, input.read());
+        Assert.Equal(-1, input.read(buffer));
+        input.set_stream_bytes(new sbyte[] { 9 });
+        Assert.Equal(1, input.read(buffer));
+        Assert.Equal((9, 0), (buffer[0], input.available()));
     }
 
     [Fact]

@@ -36,7 +36,7 @@ namespace jgnat.adalib {
         }
 
         public override int read() {
-            if (this.bytes_index == this.bytes.Length) {
+            if (this.bytes_index == this.bytes.Length || this.bytes_avail <= 0) {
                 return -1;
             }
             this.bytes_index = this.bytes_index + 1;
@@ -53,8 +53,14 @@ namespace jgnat.adalib {
 
         [JavaThrownExceptions("3;java/io/IOException;java/lang/NullPointerException;java/lang/IndexOutOfBoundsException;")]
         public override int read(sbyte[] buffer, int offset, int length) {
-            // Exactly length bytes are copied and length is returned. Reading past the buffer
-            // makes arraycopy throw instead of returning a short count.
+            // At most the bytes still loaded are copied, and their count is returned; with none
+            // left, -1 is returned.
+            if (length > this.bytes_avail) {
+                length = this.bytes_avail;
+                if (length <= 0) {
+                    return -1;
+                }
+            }
             java.lang.System.arraycopy(this.bytes, this.bytes_index, buffer, offset, length);
             this.bytes_index = this.bytes_index + length;
             this.bytes_avail = this.bytes_avail - length;
