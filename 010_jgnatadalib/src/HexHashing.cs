@@ -26,12 +26,12 @@ namespace jgnat.adalib {
             for (int position = 1; position <= 8; position = position + 1) {
                 int digit = hash % 16;
                 // A negative hash gives a negative remainder, which is shifted into 0..15.
-                // Division truncates toward zero, so -1 gives "F0000000".
+                // The hash is then shifted as unsigned, so -1 gives "FFFFFFFF".
                 if (digit < 0) {
                     digit = digit + 16;
                 }
                 hexDigits[position - 1] = digitTable[digit];
-                hash = hash / 16;
+                hash = hash >>> 4;
             }
             return hexDigits;
         }
