@@ -66,6 +66,7 @@ namespace jgnat.adalib {
                         this.file_elements.addElement(this.input_file.readObject());
                     }
                 } catch (java.io.EOFException ) {
+                } finally {
                     input_file.close();
                 }
             }
@@ -86,11 +87,14 @@ namespace jgnat.adalib {
                 java.io.FileOutputStream fileStream = new java.io.FileOutputStream(this.file);
                 java.io.ObjectOutputStream objectStream = new java.io.ObjectOutputStream((java.io.OutputStream)fileStream);
                 _this.output_file = objectStream;
-                for (int i = 0; i < this.file_elements.size(); i = i + 1) {
-                    output_file.writeObject(this.file_elements.elementAt(i));
+                try {
+                    for (int i = 0; i < this.file_elements.size(); i = i + 1) {
+                        output_file.writeObject(this.file_elements.elementAt(i));
+                    }
+                    output_file.flush();
+                } finally {
+                    output_file.close();
                 }
-                output_file.flush();
-                output_file.close();
                 index = 0L;
                 file_elements = null;
             }
