@@ -11,41 +11,41 @@ namespace jgnat.adalib
 	public class AdaFile:AdaStreamBase, java.io.Serializable
 	{
 		/// <summary>
-		/// A_0 and A_1 may be the same object, and then every assignment is a self-copy.
+		/// target and source may be the same object, and then every assignment is a self-copy.
 		/// </summary>
-		public static AdaFile _deep_copy(AdaFile A_0, AdaFile A_1)
+		public static AdaFile _deep_copy(AdaFile target, AdaFile source)
 		{
-			if (A_1 == null)
+			if (source == null)
 			{
 				return null;
 			}
-			// When A_0 is null a new AdaFile is made, otherwise A_0 is overwritten in place and
-			// returned. Only a null A_1 gives null.
-			AdaFile tempObject;
-			if ((tempObject = A_0) == null)
+			// When target is null a new AdaFile is made, otherwise target is overwritten in place and
+			// returned. Only a null source gives null.
+			AdaFile copy;
+			if ((copy = target) == null)
 			{
-				tempObject = new AdaFile();
+				copy = new AdaFile();
 			}
-			((AdaFile)tempObject).stream = ((AdaFile) A_1).stream;
-			((AdaFile)tempObject).name = ((AdaFile) A_1).name;
-			((AdaFile)tempObject).form = ((AdaFile) A_1).form;
-			((AdaFile)tempObject).mode = ((AdaFile) A_1).mode;
-			((AdaFile)tempObject).is_regular_file = ((AdaFile) A_1).is_regular_file;
-			((AdaFile)tempObject).is_temporary_file = ((AdaFile) A_1).is_temporary_file;
-			((AdaFile)tempObject).is_system_file = ((AdaFile) A_1).is_system_file;
-			((AdaFile)tempObject).is_text_file = ((AdaFile) A_1).is_text_file;
-			((AdaFile)tempObject).shared_status = ((AdaFile) A_1).shared_status;
-			((AdaFile)tempObject).access_method = ((AdaFile) A_1).access_method;
-			((AdaFile)tempObject).next = ((AdaFile) A_1).next;
-			((AdaFile)tempObject).prev = ((AdaFile) A_1).prev;
+			copy.stream = source.stream;
+			copy.name = source.name;
+			copy.form = source.form;
+			copy.mode = source.mode;
+			copy.is_regular_file = source.is_regular_file;
+			copy.is_temporary_file = source.is_temporary_file;
+			copy.is_system_file = source.is_system_file;
+			copy.is_text_file = source.is_text_file;
+			copy.shared_status = source.shared_status;
+			copy.access_method = source.access_method;
+			copy.next = source.next;
+			copy.prev = source.prev;
 			// Base fields are copied between the two groups of own fields. Only field values are
-			// copied, so stream, next and prev end up shared with A_1, not duplicated.
-			AdaStreamBase._deep_copy(((AdaFile) tempObject), (AdaStreamBase) A_1);
-			((AdaFile)tempObject).index = ((AdaFile) A_1).index;
-			((AdaFile)tempObject).file_size = ((AdaFile) A_1).file_size;
-			((AdaFile)tempObject).last_op = ((AdaFile) A_1).last_op;
-			((AdaFile)tempObject).update_mode = ((AdaFile) A_1).update_mode;
-			return ((AdaFile) tempObject);
+			// copied, so stream, next and prev end up shared with source, not duplicated.
+			AdaStreamBase._deep_copy(copy, source);
+			copy.index = source.index;
+			copy.file_size = source.file_size;
+			copy.last_op = source.last_op;
+			copy.update_mode = source.update_mode;
+			return copy;
 		}
 		
 		override public AdaControlled _deep_clone()
@@ -53,14 +53,13 @@ namespace jgnat.adalib
 			return _deep_copy(null, this);
 		}
 		
-		public static AdaStreamBase CreateFile(AdaFile A_0)
+		public static AdaStreamBase CreateFile(AdaFile file)
 		{
-			AdaFile tempObject;
-			// A_0 is ignored, so every call yields a new file that has been initialised by
+			// file is ignored, so every call yields a new file that has been initialised by
 			// AdaFileOps._init_proc.
-			tempObject = new AdaFile();
-			AdaFileOps._init_proc(((AdaFile) tempObject));
-			return ((AdaFile) tempObject);
+			AdaFile created = new AdaFile();
+			AdaFileOps._init_proc(created);
+			return created;
 		}
 		
 		override public AdaStreamBase afcb_allocate()
@@ -71,7 +70,7 @@ namespace jgnat.adalib
 		/// <summary>
 		/// Closing does nothing here, whatever A_1 holds.
 		/// </summary>
-		public static void CloseFile(AdaFile A_0, int A_1)
+		public static void CloseFile(AdaFile file, int A_1)
 		{
 		}
 		
@@ -80,14 +79,11 @@ namespace jgnat.adalib
 			CloseFile(this, A_1);
 		}
 		
-		public static void FreeFile(AdaFile A_0, int A_1)
+		/// <summary>
+		/// Freeing does nothing here, whatever A_1 holds.
+		/// </summary>
+		public static void FreeFile(AdaFile file, int A_1)
 		{
-			if (A_0 != null)
-			{
-				object tempObject;
-				tempObject = null;
-				tempObject = null;
-			}
 		}
 		
 		override public void afcb_free(int A_1)
@@ -95,38 +91,37 @@ namespace jgnat.adalib
 			FreeFile(this, A_1);
 		}
 		
-		public static void ReadFile(AdaFile A_0, sbyte[] A_1, int A_2, int A_3, IntegerRef A_4)
+		public static void ReadFile(AdaFile file, sbyte[] item, int first, int last, IntegerRef count)
 		{
 			// The count goes into a fresh IntegerRef and is copied out only after read__3 returns,
-			// so A_4 must not be null.
-			IntegerRef tempObject;
-			tempObject = new IntegerRef();
+			// so count must not be null.
+			IntegerRef result = new IntegerRef();
 			
-			AdaFileOps.read__3(A_0, A_1, A_2, A_3, ((IntegerRef) tempObject));
-			A_4.all = ((IntegerRef) tempObject).all;
+			AdaFileOps.read__3(file, item, first, last, result);
+			count.all = result.all;
 		}
 		
-		override public void read(sbyte[] A_1, int A_2, int A_3, IntegerRef A_4)
+		override public void read(sbyte[] item, int first, int last, IntegerRef count)
 		{
-			ReadFile(this, A_1, A_2, A_3, A_4);
+			ReadFile(this, item, first, last, count);
 		}
 		
-		public static void WriteFile(AdaFile A_0, sbyte[] A_1, int A_2, int A_3)
+		public static void WriteFile(AdaFile file, sbyte[] item, int first, int last)
 		{
-			AdaFileOps.write__2(A_0, A_1, A_2, A_3);
+			AdaFileOps.write__2(file, item, first, last);
 		}
 		
-		override public void write(sbyte[] A_1, int A_2, int A_3)
+		override public void write(sbyte[] item, int first, int last)
 		{
-			WriteFile(this, A_1, A_2, A_3);
+			WriteFile(this, item, first, last);
 		}
 		
 		/// <summary>
 		/// The size is always 0 and does not depend on file_size.
 		/// </summary>
-		public static long GetSize(AdaFile A_0)
+		public static long GetSize(AdaFile file)
 		{
-			return ((long) 0);
+			return 0;
 		}
 		
 		override public long _size()

@@ -52,9 +52,9 @@ namespace jgnat.adalib {
 
         public abstract void afcb_free(int A_1);
 
-        public abstract void read(sbyte[] A_1, int A_2, int A_3, IntegerRef A_4);
+        public abstract void read(sbyte[] item, int first, int last, IntegerRef count);
 
-        public abstract void write(sbyte[] A_1, int A_2, int A_3);
+        public abstract void write(sbyte[] item, int first, int last);
 
         public abstract long _size();
     }
