@@ -31,34 +31,22 @@ namespace jgnat.adalib {
             if (createNew) {
                 if (target.exists()) {
                     target.delete();
-                    Object_File _this = this;
-                    java.util.Vector elements = new java.util.Vector(100, 100);
-                    _this.file_elements = elements;
+                    this.file_elements = new java.util.Vector(100, 100);
                 } else {
                     try {
-                        Object_File _this = this;
-                        java.io.FileOutputStream fileStream = new java.io.FileOutputStream(target);
-                        java.io.ObjectOutputStream objectStream = new java.io.ObjectOutputStream((java.io.OutputStream)fileStream);
-                        _this.output_file = objectStream;
+                        this.output_file = new java.io.ObjectOutputStream(new java.io.FileOutputStream(target));
                         output_file.close();
-                        java.util.Vector elements = new java.util.Vector(100, 100);
-                        _this.file_elements = elements;
+                        this.file_elements = new java.util.Vector(100, 100);
                     } catch (java.io.IOException ) {
-                        StorageIoException exceptionTemp0 = new StorageIoException();
-                        throw exceptionTemp0;
+                        throw new StorageIoException();
                     }
                 }
             } else {
                 if (!target.exists()) {
-                    java.io.FileNotFoundException exceptionTemp1 = new java.io.FileNotFoundException();
-                    throw exceptionTemp1;
+                    throw new java.io.FileNotFoundException();
                 }
-                Object_File _this = this;
-                java.io.FileInputStream fileStream = new java.io.FileInputStream(target);
-                java.io.ObjectInputStream objectStream = new java.io.ObjectInputStream((java.io.InputStream)fileStream);
-                _this.input_file = objectStream;
-                java.util.Vector elements = new java.util.Vector(100, 100);
-                _this.file_elements = elements;
+                this.input_file = new java.io.ObjectInputStream(new java.io.FileInputStream(target));
+                this.file_elements = new java.util.Vector(100, 100);
                 try {
                     // readObject reports the end of data only by throwing EOFException, so this
                     // loop ends only through that catch.
@@ -81,12 +69,9 @@ namespace jgnat.adalib {
                 index = 0L;
                 file_elements = null;
             } else {
-                Object_File _this = this;
                 // The new FileOutputStream truncates the file, so afterwards it holds exactly
                 // file_elements in order. This happens even when updated is false.
-                java.io.FileOutputStream fileStream = new java.io.FileOutputStream(this.file);
-                java.io.ObjectOutputStream objectStream = new java.io.ObjectOutputStream((java.io.OutputStream)fileStream);
-                _this.output_file = objectStream;
+                this.output_file = new java.io.ObjectOutputStream(new java.io.FileOutputStream(this.file));
                 try {
                     for (int i = 0; i < this.file_elements.size(); i = i + 1) {
                         output_file.writeObject(this.file_elements.elementAt(i));

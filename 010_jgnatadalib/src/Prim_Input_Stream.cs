@@ -14,8 +14,7 @@ namespace jgnat.adalib {
         private int bytes_avail;
 
         public Prim_Input_Stream() {
-            sbyte[] buffer = new sbyte[100];
-            this.bytes = buffer;
+            this.bytes = new sbyte[100];
             this.bytes_index = 0;
             this.bytes_avail = 0;
         }
@@ -84,8 +83,7 @@ namespace jgnat.adalib {
         public virtual void set_stream_index(int newIndex) {
             // Accepted positions are 0..99.
             if (newIndex > this.bytes.Length - 1) {
-                java.lang.Error exceptionTemp6 = new java.lang.Error();
-                throw exceptionTemp6;
+                throw new java.lang.Error();
             } else {
                 this.bytes_index = newIndex;
             }
@@ -96,8 +94,7 @@ namespace jgnat.adalib {
             // A skip may end exactly at position 100 but not beyond. bytes_avail is left
             // unchanged.
             if (this.bytes_index + count > this.bytes.Length) {
-                java.lang.Error exceptionTemp7 = new java.lang.Error();
-                throw exceptionTemp7;
+                throw new java.lang.Error();
             } else {
                 this.bytes_index = this.bytes_index + (int)count;
                 return count;

@@ -13,8 +13,7 @@ namespace jgnat.adalib {
         private int bytes_index;
 
         public Prim_Output_Stream() {
-            sbyte[] buffer = new sbyte[100];
-            this.bytes = buffer;
+            this.bytes = new sbyte[100];
             this.bytes_index = 0;
         }
 
@@ -32,9 +31,8 @@ namespace jgnat.adalib {
             // Returns a fresh array of exactly bytes_index bytes that later writes do not change.
             // After a flush it has length zero.
             sbyte[] written = new sbyte[this.bytes_index];
-            sbyte[] result = written;
-            java.lang.System.arraycopy(this.bytes, 0, result, 0, this.bytes_index);
-            return result;
+            java.lang.System.arraycopy(this.bytes, 0, written, 0, this.bytes_index);
+            return written;
         }
 
         public override void write(int value) {

@@ -25,8 +25,7 @@ namespace jgnat.adalib
             jgnat.adalib.SByteRange copy;
             if ((copy = target) == null)
             {
-                jgnat.adalib.SByteRange created = new jgnat.adalib.SByteRange();
-                copy = created;
+                copy = new jgnat.adalib.SByteRange();
             }
             copy.Low = source.Low;
             copy.high = source.high;
