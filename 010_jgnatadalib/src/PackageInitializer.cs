@@ -24,9 +24,7 @@ namespace jgnat.adalib {
         /// When lastIndex &lt; firstIndex, nothing is touched.
         /// </summary>
         public static void _init_proc(SlotRecordOne[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -35,9 +33,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordTwo.
         /// </summary>
         public static void _init_proc__2(SlotRecordTwo[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -46,9 +42,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordThree.
         /// </summary>
         public static void _init_proc__3(SlotRecordThree[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -57,9 +51,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordFour.
         /// </summary>
         public static void _init_proc__4(SlotRecordFour[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -68,9 +60,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordFive.
         /// </summary>
         public static void _init_proc__5(SlotRecordFive[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -79,9 +69,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordSix.
         /// </summary>
         public static void _init_proc__6(SlotRecordSix[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -91,9 +79,7 @@ namespace jgnat.adalib {
         /// cleared, not their contents.
         /// </summary>
         public static void _init_proc__7(ShortRangeArray[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -102,9 +88,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for ShortRangeVector.
         /// </summary>
         public static void _init_proc__8(ShortRangeVector[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -113,9 +97,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordSeven.
         /// </summary>
         public static void _init_proc__9(SlotRecordSeven[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -124,9 +106,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordEight.
         /// </summary>
         public static void _init_proc__10(SlotRecordEight[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -135,9 +115,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordNine.
         /// </summary>
         public static void _init_proc__11(SlotRecordNine[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -146,9 +124,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordTen.
         /// </summary>
         public static void _init_proc__12(SlotRecordTen[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -157,9 +133,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordEleven.
         /// </summary>
         public static void _init_proc__13(SlotRecordEleven[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -168,9 +142,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordTwelve.
         /// </summary>
         public static void _init_proc__14(SlotRecordTwelve[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -179,9 +151,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordThirteen.
         /// </summary>
         public static void _init_proc__15(SlotRecordThirteen[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
@@ -190,9 +160,7 @@ namespace jgnat.adalib {
         /// Same bound mapping and empty-range rule as _init_proc, for SlotRecordFourteen.
         /// </summary>
         public static void _init_proc__16(SlotRecordFourteen[] items, int firstIndex, int lastIndex) {
-            int _start_ = firstIndex;
-            int _finish_ = lastIndex;
-            for (int _i_ = _start_; _i_ <= _finish_; _i_ = _i_ + 1) {
+            for (int _i_ = firstIndex; _i_ <= lastIndex; _i_ = _i_ + 1) {
                 items[_i_ - firstIndex] = null;
             }
         }
