@@ -110,7 +110,7 @@ public sealed class ada_array_range_pkg
 
         b = new byte[s.Length];
 
-        System.Array.Copy((System.Array) s, 0, (System.Array) b, 0, b.Length);
+        System.Array.Copy(s, 0, b, 0, b.Length);
 
         __gnat_version = b;
 

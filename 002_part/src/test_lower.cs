@@ -291,9 +291,9 @@ public class test_lower {
     } catch (Exception x) {
       // Records the .NET exception as the current Ada occurrence, then copies it before cleanup so
       // it can be raised again unchanged.
-      system.soft_links_pkg.update_exception.Invoke((object)x);
+      system.soft_links_pkg.update_exception.Invoke(x);
       mgnat.adalib.Acc holder = new mgnat.adalib.Acc();
-      ada.exceptions_pkg.save_occurrence(holder, (object)system.soft_links_pkg.get_current_excep.Invoke().all);
+      ada.exceptions_pkg.save_occurrence(holder, system.soft_links_pkg.get_current_excep.Invoke().all);
       object occurrence = holder.all;
       _clean(frame);
       // Raises the saved occurrence again so the caller sees the original failure after the frame

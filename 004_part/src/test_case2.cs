@@ -135,7 +135,7 @@ public sealed class ada_test_case2_pkg
         ada_init_flag = true;
         // adafinal is registered as the runtime's finalization callback. Its address comes from a
         // function pointer, which is why the method is unsafe.
-        GNAT_libc.__gnat_set_globals(-1, -1, (byte)98, (byte)32, (byte)32, (byte)32, (IntPtr)(delegate*<void>)(&adafinal), false, false);
+        GNAT_libc.__gnat_set_globals(-1, -1, 98, 32, 32, 32, (IntPtr)(delegate*<void>)(&adafinal), false, false);
         // The code is 1 while elaboration is in progress and reset to 0 once every unit is done.
         __gnat_elab_final_code = 1;
         // The order is fixed by unit dependencies: each spec (_elabs) comes before its body

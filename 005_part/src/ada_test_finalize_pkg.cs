@@ -204,7 +204,7 @@ public sealed class ada_test_finalize_pkg {
         ada_test_finalize_pkg.ada_init_flag = true;
         // Hands the runtime its global settings and a function pointer to adafinal. The pointer
         // refers to a static method, so it stays valid for the life of the process.
-        mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, (byte)98, (byte)32, (byte)32, (byte)32, (nint)(delegate*<void>)(&ada_test_finalize_pkg.adafinal), false, false);
+        mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, 98, 32, 32, 32, (nint)(delegate*<void>)(&ada_test_finalize_pkg.adafinal), false, false);
         // The code stays at 1 while units elaborate and returns to 0 only after the last one.
         ada_test_finalize_pkg.__gnat_elab_final_code = 1;
         // Order matters: each unit's spec (_elabs) and body (_elabb) run after the units they

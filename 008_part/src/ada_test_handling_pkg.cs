@@ -146,7 +146,7 @@ public sealed class ada_test_handling_pkg {
     ada_init_flag = true;
     // Passes adafinal as a function pointer so the runtime can call it. The unsafe modifier is
     // needed for the function-pointer cast.
-    GNAT_libc.__gnat_set_globals(-1,-1,98,32,32,32,(IntPtr)(void*)(delegate*<void>)&adafinal,Convert.ToBoolean(0),Convert.ToBoolean(0));
+    GNAT_libc.__gnat_set_globals(-1,-1,98,32,32,32,(IntPtr)(delegate*<void>)&adafinal,false,false);
     __gnat_elab_final_code = 1;
     // The order matters: a unit's spec comes before its body, and a unit is set up only after the
     // units it uses. For example, system.soft_links comes before ada.exceptions' body, and text_io

@@ -119,7 +119,7 @@ public sealed class ada_hello_file_pkg
     /// </summary>
     public static void _elabs()
     {
-        __gnat_elab_final_code = (int)(0);
+        __gnat_elab_final_code = 0;
         byte[] version;
         // The literal has exactly 29 characters, so the getBytes count and the buffer size must
         // change together with it.
@@ -138,108 +138,108 @@ public sealed class ada_hello_file_pkg
         __gnat_version = version;
         // These stamps are fixed values, one per unit spec (S) or body (B). Only their assignment
         // is shown here.
-        hello_fileB = (int)(91649609);
-        system__standard_libraryB = (int)(981097581);
-        system__standard_libraryS = (int)(875816031);
-        adaS = (int)(593099245);
-        ada__calendarB = (int)(927220905);
-        ada__calendarS = (int)(759625061);
-        interfacesS = (int)(56090634);
-        systemS = (int)(582361469);
-        system__arith_64B = (int)(1713934079);
-        system__arith_64S = (int)(1681854141);
-        gnatS = (int)(359284943);
-        gnat__exceptionsS = (int)(1226205300);
-        system__os_primitivesB = (int)(772979726);
-        system__os_primitivesS = (int)(2141387884);
-        interfaces__javaS = (int)(2019238762);
-        system__soft_linksB = (int)(1026286287);
-        system__soft_linksS = (int)(932479734);
-        system__parametersB = (int)(2061269670);
-        system__parametersS = (int)(1650305916);
-        system__secondary_stackB = (int)(160816720);
-        system__secondary_stackS = (int)(1232546031);
-        ada__exceptionsB = (int)(436098440);
-        ada__exceptionsS = (int)(1444094182);
-        system__stack_checkingB = (int)(1450123572);
-        system__stack_checkingS = (int)(1931352942);
-        system__storage_elementsB = (int)(119510013);
-        system__storage_elementsS = (int)(833315908);
-        ada__float_text_ioB = (int)(1526020196);
-        ada__float_text_ioS = (int)(1418229377);
-        ada__text_ioB = (int)(1083940873);
-        ada__text_ioS = (int)(1760035807);
-        ada__streamsS = (int)(2082856598);
-        ada__tagsB = (int)(95149107);
-        ada__tagsS = (int)(2053357581);
-        interfaces__c_streamsB = (int)(967237088);
-        interfaces__c_streamsS = (int)(1668618400);
-        system__file_ioB = (int)(1193643978);
-        system__file_ioS = (int)(527100128);
-        ada__finalizationB = (int)(1325499634);
-        ada__finalizationS = (int)(168192472);
-        system__finalization_rootB = (int)(643893297);
-        system__finalization_rootS = (int)(886796199);
-        system__stream_attributesB = (int)(509455516);
-        system__stream_attributesS = (int)(817032253);
-        ada__io_exceptionsS = (int)(872763286);
-        system__unsigned_typesS = (int)(1511626848);
-        system__finalization_implementationB = (int)(841771624);
-        system__finalization_implementationS = (int)(1763284694);
-        system__file_control_blockS = (int)(23784878);
-        ada__finalization__list_controllerB = (int)(1249190849);
-        ada__finalization__list_controllerS = (int)(884156825);
-        ada__text_io__float_auxB = (int)(2079437342);
-        ada__text_io__float_auxS = (int)(1142599393);
-        ada__text_io__generic_auxB = (int)(1961717779);
-        ada__text_io__generic_auxS = (int)(643902374);
-        system__img_realB = (int)(850290120);
-        system__img_realS = (int)(1481307001);
-        system__fat_llfS = (int)(1293784112);
-        system__assertionsB = (int)(2123993716);
-        system__assertionsS = (int)(110062078);
-        system__img_lluB = (int)(1946200893);
-        system__img_lluS = (int)(1516323935);
-        system__img_unsB = (int)(1116350661);
-        system__img_unsS = (int)(1648154645);
-        system__powten_tableS = (int)(32063622);
-        system__val_realB = (int)(1996377001);
-        system__val_realS = (int)(1700774903);
-        system__exn_llfS = (int)(1296173777);
-        system__exn_genB = (int)(1913989473);
-        system__exn_genS = (int)(404131997);
-        system__val_utilB = (int)(1140369292);
-        system__val_utilS = (int)(1094095896);
-        gnat__case_utilB = (int)(1088410181);
-        gnat__case_utilS = (int)(604748865);
-        ada__integer_text_ioB = (int)(1988059914);
-        ada__integer_text_ioS = (int)(2013408751);
-        ada__text_io__integer_auxB = (int)(1913046685);
-        ada__text_io__integer_auxS = (int)(1526536381);
-        system__img_biuB = (int)(2051614322);
-        system__img_biuS = (int)(1382611695);
-        system__img_intB = (int)(2043552551);
-        system__img_intS = (int)(50588236);
-        system__img_llbB = (int)(283626481);
-        system__img_llbS = (int)(501490356);
-        system__img_lliB = (int)(1953157255);
-        system__img_lliS = (int)(230281167);
-        system__img_llwB = (int)(1065325701);
-        system__img_llwS = (int)(2092668800);
-        system__img_wiuB = (int)(1672768348);
-        system__img_wiuS = (int)(875226362);
-        system__val_intB = (int)(880453107);
-        system__val_intS = (int)(1873967359);
-        system__val_unsB = (int)(341196139);
-        system__val_unsS = (int)(8483499);
-        system__val_lliB = (int)(896136693);
-        system__val_lliS = (int)(1343489191);
-        system__val_lluB = (int)(304529793);
-        system__val_lluS = (int)(2106925431);
-        system__string_ops_concat_3B = (int)(482097613);
-        system__string_ops_concat_3S = (int)(1809881440);
-        system__string_opsB = (int)(66284952);
-        system__string_opsS = (int)(520887464);
+        hello_fileB = 91649609;
+        system__standard_libraryB = 981097581;
+        system__standard_libraryS = 875816031;
+        adaS = 593099245;
+        ada__calendarB = 927220905;
+        ada__calendarS = 759625061;
+        interfacesS = 56090634;
+        systemS = 582361469;
+        system__arith_64B = 1713934079;
+        system__arith_64S = 1681854141;
+        gnatS = 359284943;
+        gnat__exceptionsS = 1226205300;
+        system__os_primitivesB = 772979726;
+        system__os_primitivesS = 2141387884;
+        interfaces__javaS = 2019238762;
+        system__soft_linksB = 1026286287;
+        system__soft_linksS = 932479734;
+        system__parametersB = 2061269670;
+        system__parametersS = 1650305916;
+        system__secondary_stackB = 160816720;
+        system__secondary_stackS = 1232546031;
+        ada__exceptionsB = 436098440;
+        ada__exceptionsS = 1444094182;
+        system__stack_checkingB = 1450123572;
+        system__stack_checkingS = 1931352942;
+        system__storage_elementsB = 119510013;
+        system__storage_elementsS = 833315908;
+        ada__float_text_ioB = 1526020196;
+        ada__float_text_ioS = 1418229377;
+        ada__text_ioB = 1083940873;
+        ada__text_ioS = 1760035807;
+        ada__streamsS = 2082856598;
+        ada__tagsB = 95149107;
+        ada__tagsS = 2053357581;
+        interfaces__c_streamsB = 967237088;
+        interfaces__c_streamsS = 1668618400;
+        system__file_ioB = 1193643978;
+        system__file_ioS = 527100128;
+        ada__finalizationB = 1325499634;
+        ada__finalizationS = 168192472;
+        system__finalization_rootB = 643893297;
+        system__finalization_rootS = 886796199;
+        system__stream_attributesB = 509455516;
+        system__stream_attributesS = 817032253;
+        ada__io_exceptionsS = 872763286;
+        system__unsigned_typesS = 1511626848;
+        system__finalization_implementationB = 841771624;
+        system__finalization_implementationS = 1763284694;
+        system__file_control_blockS = 23784878;
+        ada__finalization__list_controllerB = 1249190849;
+        ada__finalization__list_controllerS = 884156825;
+        ada__text_io__float_auxB = 2079437342;
+        ada__text_io__float_auxS = 1142599393;
+        ada__text_io__generic_auxB = 1961717779;
+        ada__text_io__generic_auxS = 643902374;
+        system__img_realB = 850290120;
+        system__img_realS = 1481307001;
+        system__fat_llfS = 1293784112;
+        system__assertionsB = 2123993716;
+        system__assertionsS = 110062078;
+        system__img_lluB = 1946200893;
+        system__img_lluS = 1516323935;
+        system__img_unsB = 1116350661;
+        system__img_unsS = 1648154645;
+        system__powten_tableS = 32063622;
+        system__val_realB = 1996377001;
+        system__val_realS = 1700774903;
+        system__exn_llfS = 1296173777;
+        system__exn_genB = 1913989473;
+        system__exn_genS = 404131997;
+        system__val_utilB = 1140369292;
+        system__val_utilS = 1094095896;
+        gnat__case_utilB = 1088410181;
+        gnat__case_utilS = 604748865;
+        ada__integer_text_ioB = 1988059914;
+        ada__integer_text_ioS = 2013408751;
+        ada__text_io__integer_auxB = 1913046685;
+        ada__text_io__integer_auxS = 1526536381;
+        system__img_biuB = 2051614322;
+        system__img_biuS = 1382611695;
+        system__img_intB = 2043552551;
+        system__img_intS = 50588236;
+        system__img_llbB = 283626481;
+        system__img_llbS = 501490356;
+        system__img_lliB = 1953157255;
+        system__img_lliS = 230281167;
+        system__img_llwB = 1065325701;
+        system__img_llwS = 2092668800;
+        system__img_wiuB = 1672768348;
+        system__img_wiuS = 875226362;
+        system__val_intB = 880453107;
+        system__val_intS = 1873967359;
+        system__val_unsB = 341196139;
+        system__val_unsS = 8483499;
+        system__val_lliB = 896136693;
+        system__val_lliS = 1343489191;
+        system__val_lluB = 304529793;
+        system__val_lluS = 2106925431;
+        system__string_ops_concat_3B = 482097613;
+        system__string_ops_concat_3S = 1809881440;
+        system__string_opsB = 66284952;
+        system__string_opsS = 520887464;
     }
 
     /// <summary>
@@ -248,9 +248,9 @@ public sealed class ada_hello_file_pkg
     /// </summary>
     public static void adafinal()
     {
-        __gnat_elab_final_code = (int)(1);
+        __gnat_elab_final_code = 1;
         system.finalization_implementation_pkg.finalize_global_list();
-        __gnat_elab_final_code = (int)(0);
+        __gnat_elab_final_code = 0;
     }
 
     /// <summary>
@@ -266,11 +266,11 @@ public sealed class ada_hello_file_pkg
 
         // The flag is raised before any elaboration runs, so a call back into adainit from inside
         // elaboration returns instead of starting over.
-        ada_init_flag = (bool)(true);
+        ada_init_flag = true;
         // Registers adafinal through a function pointer so the runtime can reach finalization. The
         // method is unsafe only because of this pointer.
-        mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, (byte)(98), (byte)(32), (byte)(32), (byte)(32), (nint)(delegate *<void>)(&adafinal), false, false);
-        __gnat_elab_final_code = (int)(1);
+        mgnat.adalib.GNAT_libc.__gnat_set_globals(-1, -1, 98, 32, 32, 32, (nint)(delegate *<void>)(&adafinal), false, false);
+        __gnat_elab_final_code = 1;
         // Each unit's spec (_elabs) runs before its body (_elabb). A body comes after the units it
         // uses, for example secondary_stack before standard_library's body, and soft_links before
         // tags and exceptions. Moving a line can run a body before something it uses has been set
@@ -381,7 +381,7 @@ public sealed class ada_hello_file_pkg
         system.val_int_pkg._elabb();
         // Back to 0 only when every unit above has elaborated. If one of the calls throws, the
         // value stays 1.
-        __gnat_elab_final_code = (int)(0);
+        __gnat_elab_final_code = 0;
     }
 
     /// <summary>
@@ -389,7 +389,7 @@ public sealed class ada_hello_file_pkg
     /// </summary>
     public static void _elabb()
     {
-        ada_init_flag = (bool)(false);
+        ada_init_flag = false;
     }
 }
 
@@ -465,7 +465,7 @@ public class hello_file
             int echo_size = echo_length;
             if (((echo_length) < 0))
             {
-                echo_size = (int)(0);
+                echo_size = 0;
             }
 
             echo = new byte[echo_size];
@@ -482,7 +482,7 @@ public class hello_file
             int reply_size = reply_length;
             if (((reply_length) < 0))
             {
-                reply_size = (int)(0);
+                reply_size = 0;
             }
 
             reply_name = new byte[reply_size];
@@ -500,13 +500,13 @@ public class hello_file
             // is the name, the suffix, then the image of 3.
             byte[] last_image = system.img_int_pkg.image_integer(last);
             int image_length = last_image.Length;
-            image_first = (int)(1);
+            image_first = 1;
             image_last = image_length;
             // All three parts are joined in one call. The result's length sets reply_last, so
             // reply_first through reply_last covers the whole array.
             byte[] reply = system.string_ops_concat_3_pkg.str_concat_3(left, left_first, left_last, middle, middle_first, middle_last, last_image, image_first, image_last);
             int reply_total = reply.Length;
-            reply_first = (int)(1);
+            reply_first = 1;
             reply_last = reply_total;
             ada.text_io_pkg.put_line__2(reply, reply_first, reply_last);
             // create writes the new file into this box, so the file is read back from file_ref.all

@@ -67,7 +67,7 @@ public sealed class ada_test_case_pkg
         byte[] versionText = new byte[29];
         GNAT_libc.getBytes("GNAT Version: 1.1a (20000717)", 0, 29, versionText, 0);
         byte[] version = new byte[versionText.Length];
-        System.Array.Copy((System.Array) versionText, 0, (System.Array) version, 0, version.Length);
+        System.Array.Copy(versionText, 0, version, 0, version.Length);
         ada_test_case_pkg.__gnat_version = version;
 
         // Each pair of stamps (B = body, S = spec) identifies one compiled unit. Every value must
@@ -138,13 +138,9 @@ public sealed class ada_test_case_pkg
 
         ada_test_case_pkg.ada_init_flag = true;
 
-        {
-            // The address of adafinal goes to the runtime through a function pointer, so the
-            // runtime can call finalization without a managed reference to this class.
-            delegate*<void> finalizer = &ada_test_case_pkg.adafinal;
-            nint finalizerAddress = (nint) finalizer;
-            GNAT_libc.__gnat_set_globals(-1, -1, (byte) 98, (byte) 32, (byte) 32, (byte) 32, finalizerAddress, false, false);
-        }
+        // The address of adafinal goes to the runtime through a function pointer, so the
+        // runtime can call finalization without a managed reference to this class.
+        GNAT_libc.__gnat_set_globals(-1, -1, 98, 32, 32, 32, (nint)(delegate*<void>)&ada_test_case_pkg.adafinal, false, false);
         // The code stays 1 for the whole elaboration sequence and returns to 0 only after the last
         // unit is elaborated. A failure partway through leaves it at 1.
         ada_test_case_pkg.__gnat_elab_final_code = 1;
