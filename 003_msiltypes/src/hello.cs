@@ -32,22 +32,16 @@ public sealed class ada_hello_pkg {
    public static void _elabs ()
    {
       __gnat_elab_final_code = 0;
-      byte[] _tmp_0;
+      byte[] version;
       {
-         byte[] _tmp_1 = new byte[29];
-         mgnat.adalib.GNAT_libc.getBytes ("GNAT Version: 1.1a (20000717)", 0, 29, _tmp_1, 0);
-         byte[] _tmp_2 = _tmp_1;
-         int _tmp_3 = _tmp_1.Length;
-         int _tmp_4 = 0;
-         int _tmp_5 = _tmp_3;
-         int _tmp_6 = _tmp_4;
+         byte[] version_text = new byte[29];
+         mgnat.adalib.GNAT_libc.getBytes ("GNAT Version: 1.1a (20000717)", 0, 29, version_text, 0);
          // The copy has the same length as the source, so the stored version bytes are a fresh
          // 29-byte array.
-         byte[] _tmp_7 = new byte[_tmp_5];
-         _tmp_0 = _tmp_7;
-         System.Array.Copy ((System.Array) _tmp_2, _tmp_6, (System.Array) _tmp_7, 0, _tmp_0.Length);
+         version = new byte[version_text.Length];
+         System.Array.Copy (version_text, 0, version, 0, version.Length);
       }
-      __gnat_version = _tmp_0;
+      __gnat_version = version;
       // Each field holds a fixed consistency stamp for one unit, with B for a body and S for a
       // spec; the values are set here and not computed.
       helloB = 1821392465;
@@ -178,10 +172,9 @@ public class hello {
 
    public static void say_hello ()
    {
-      byte[] _tmp_10 = new byte[5];
-      mgnat.adalib.GNAT_libc.getBytes ("hello", 0, 5, _tmp_10, 0);
-      byte[] _tmp_11 = _tmp_10;
-      System.Console.WriteLine (mgnat.adalib.GNAT_libc.to_string (_tmp_11));
+      byte[] text = new byte[5];
+      mgnat.adalib.GNAT_libc.getBytes ("hello", 0, 5, text, 0);
+      System.Console.WriteLine (mgnat.adalib.GNAT_libc.to_string (text));
    }
 
    public static void main (string[] args)

@@ -62,15 +62,9 @@ public sealed class ada_test_case2_pkg
         {
             byte[] buffer = new byte[29];
             GNAT_libc.getBytes("GNAT Version: 1.1a (20021126)", 0, 29, buffer, 0);
-            byte[] source = buffer;
-            int    sourceLength = buffer.Length;
-            int    offset = 0;
-            // With offset 0 the copy has the same length as the source, which is 29 bytes here.
-            int    length = (sourceLength + offset);
-            int    start = offset;
-            byte[] copy = new byte[length];
-            version = copy;
-            Array.Copy(source, start, copy, 0, version.Length);
+            // The copy has the same length as the source, which is 29 bytes here.
+            version = new byte[buffer.Length];
+            Array.Copy(buffer, 0, version, 0, version.Length);
         }
         __gnat_version = version;
         test_case2B = 1667360391;

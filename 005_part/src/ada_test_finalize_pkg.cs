@@ -115,16 +115,10 @@ public sealed class ada_test_finalize_pkg {
         // Copies exactly 29 bytes, the full length of the version text, starting at offset 0, into
         // a new 29-byte buffer.
         mgnat.adalib.GNAT_libc.getBytes("GNAT Version: 1.1a (20021126)", 0, 29, versionBytes, 0);
-        var sourceBytes = versionBytes;
-        int sourceLength = versionBytes.Length;
-        int first = 0;
-        int length = sourceLength;
-        int offset = first;
         // Gives a second array of the same 29 bytes, so the stored version does not share its
         // array with the scratch buffer.
-        var copy = new byte[length];
-        version = copy;
-        System.Array.Copy(sourceBytes, offset, copy, 0, version.Length);
+        version = new byte[versionBytes.Length];
+        System.Array.Copy(versionBytes, 0, version, 0, version.Length);
         // The version bytes and the stamps below are plain data; this method calls nothing else,
         // so it can run before adainit.
         ada_test_finalize_pkg.__gnat_version = version;

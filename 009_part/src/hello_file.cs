@@ -125,16 +125,10 @@ public sealed class ada_hello_file_pkg
         // change together with it.
         byte[] version_text = new byte[29];
         mgnat.adalib.GNAT_libc.getBytes("GNAT Version: 1.1a (20000717)", 0, 29, version_text, 0);
-        byte[] source = version_text;
-        int length = version_text.Length;
-        int first = 0;
-        int count = length;
-        int source_index = first;
         // The stored version is a separate array, so later writes to version_text do not reach
         // __gnat_version.
-        byte[] copy = new byte[count];
-        version = copy;
-        System.Array.Copy(source, source_index, copy, 0, version.Length);
+        version = new byte[version_text.Length];
+        System.Array.Copy(version_text, 0, version, 0, version.Length);
         __gnat_version = version;
         // These stamps are fixed values, one per unit spec (S) or body (B). Only their assignment
         // is shown here.
