@@ -61,11 +61,8 @@ public class test_handling {
     if (element_size * length >= 134217728L) {
       throw new storage_error("test_handling.adb:7");
     }
-    byte[] source = x;
-    byte[] intermediate = new byte[source.Length];
-    System.Array.Copy(source,0,intermediate,0,intermediate.Length);
-    byte[] result = new byte[intermediate.Length];
-    System.Array.Copy(intermediate,0,result,0,result.Length);
+    byte[] result = new byte[x.Length];
+    System.Array.Copy(x,0,result,0,result.Length);
     return result;
   }
   public static void main(string[] args) {

@@ -422,7 +422,6 @@ public class hello_file
         int reply_length;
         byte[] reply_name;
         byte[] reply_suffix;
-        int image_first, image_last, reply_first, reply_last;
         mgnat.adalib.Acc file_ref;
         object saved_occurrence;
         mgnat.adalib.Acc occurrence_ref;
@@ -438,15 +437,12 @@ public class hello_file
             prompt = new byte[17];
             mgnat.adalib.GNAT_libc.getBytes("Enter your name: ", 0, 17, prompt, 0);
             ada.text_io_pkg.put__4(prompt, 1, 17);
-            byte[] buffer = name_buffer;
             // Bounds use Ada's 1-based indices. Index 1 maps to array element 0, which is why the
             // copies below start at 0.
-            int buffer_first = (int)(1);
-            int buffer_last = (int)(80);
             last_ref = new mgnat.adalib.Int();
             // get_line stores the index of the last character read into last_ref. For an empty
             // line that index is 0, and the echo is then empty.
-            ada.text_io_pkg.get_line__2(buffer, buffer_first, buffer_last, last_ref);
+            ada.text_io_pkg.get_line__2(name_buffer, 1, 80, last_ref);
             last = last_ref.all;
             if (((last) >= 1 && (last) > 80))
             {
@@ -481,43 +477,25 @@ public class hello_file
 
             reply_name = new byte[reply_size];
             System.Array.Copy(name_buffer, 0, reply_name, 0, reply_name.Length);
-            byte[] left = reply_name;
-            int left_first = (int)(1);
-            int left_last = (int)(reply_length);
             reply_suffix = new byte[29];
-            // The suffix literal has 29 characters, which matches the buffer size and middle_last.
+            // The suffix literal has 29 characters, which matches the buffer size and its bound.
             mgnat.adalib.GNAT_libc.getBytes(", please look in timeinfo.txt", 0, 29, reply_suffix, 0);
-            byte[] middle = reply_suffix;
-            int middle_first = (int)(1);
-            int middle_last = (int)(29);
             // The image of last goes after the suffix. For the name "Ann", last is 3, so the line
             // is the name, the suffix, then the image of 3.
             byte[] last_image = system.img_int_pkg.image_integer(last);
-            int image_length = last_image.Length;
-            image_first = 1;
-            image_last = image_length;
-            // All three parts are joined in one call. The result's length sets reply_last, so
-            // reply_first through reply_last covers the whole array.
-            byte[] reply = system.string_ops_concat_3_pkg.str_concat_3(left, left_first, left_last, middle, middle_first, middle_last, last_image, image_first, image_last);
-            int reply_total = reply.Length;
-            reply_first = 1;
-            reply_last = reply_total;
-            ada.text_io_pkg.put_line__2(reply, reply_first, reply_last);
+            // All three parts are joined in one call, and the whole result is put.
+            byte[] reply = system.string_ops_concat_3_pkg.str_concat_3(reply_name, 1, reply_length, reply_suffix, 1, 29, last_image, 1, last_image.Length);
+            ada.text_io_pkg.put_line__2(reply, 1, reply.Length);
             // create writes the new file into this box, so the file is read back from file_ref.all
             // afterwards, not from output_file.
             file_ref = new mgnat.adalib.Acc();
             file_ref.all = output_file;
-            mgnat.adalib.Acc file_access = file_ref;
-            int out_mode = (int)(2);
             file_name = new byte[12];
             mgnat.adalib.GNAT_libc.getBytes("timeinfo.txt", 0, 12, file_name, 0);
-            byte[] name = file_name;
-            int name_first = (int)(1);
-            int name_last = (int)(12);
-            // An empty form string is passed, so creation uses the defaults.
+            // An empty form string is passed, so creation uses the defaults. Mode 2 is out.
             form = new byte[0];
-            ada.text_io_pkg.create(file_access, out_mode, name, name_first, name_last, form, (int)(1), 0);
-            output_file = (ada.text_io.text_afcb)(object)file_ref.all;
+            ada.text_io_pkg.create(file_ref, 2, file_name, 1, 12, form, 1, 0);
+            output_file = (ada.text_io.text_afcb)file_ref.all;
             // From this point on, every Text_IO put without a file argument goes to timeinfo.txt,
             // not to the console. That includes the greeting and all the date lines below.
             ada.text_io_pkg.output = output_file;
